@@ -16,6 +16,8 @@ namespace InsertImageToCell_Word {
         internal Microsoft.Office.Tools.Ribbon.RibbonCheckBox checkBox_OnePageDraw;
         internal Microsoft.Office.Tools.Ribbon.RibbonComboBox comboBoxSelectTableSize;
         internal Microsoft.Office.Tools.Ribbon.RibbonComboBox comboBoxTableSize;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonMatrix;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton buttonMatrixTile;
 
         /// <summary>
         /// コンストラクター
