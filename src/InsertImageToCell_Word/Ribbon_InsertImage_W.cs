@@ -74,12 +74,12 @@ namespace InsertImageToCell_Word {
                 ElemData framePos = new ElemData(0, 0, uiSettingsVM_Matrix.TableAndDrawSize_Horiz, uiSettingsVM_Matrix.TableAndDrawSize_Vert);
                 // The file index is row-major: with 3 columns, the cell at row 2, column 3 (vt=1,
                 // hz=2) gets file 2 + 1*3 = 5.
-                for (int hz = 0; hz < uiSettingsVM_Matrix.MatNum_Horizontal; hz++) {
-                    for (int vt = 0; vt < uiSettingsVM_Matrix.MatNum_Vertical; vt++) {
+                for (int vt = 0; vt < uiSettingsVM_Matrix.MatNum_Vertical; vt++) {
+                    for (int hz = 0; hz < uiSettingsVM_Matrix.MatNum_Horizontal; hz++) {
                         //Indexの位置
                         int indexNum = hz + (vt) * uiSettingsVM_Matrix.MatNum_Horizontal;
-                        // When there are fewer files than cells, the method stops here and the
-                        // remaining cells stay empty.
+                        // Cells are walked in row order, so when there are fewer files than cells,
+                        // the method stops here and the remaining cells stay empty.
                         if (indexNum >= fileNameArray.Count) {
                             return;
                         }
