@@ -214,11 +214,17 @@ namespace InsertImageToCell_Word {
                 for (int vt = 0; vt < uiSettingsVM_Tile.MatNum_Vertical; vt++) {
                     for (int hz = 0; hz < uiSettingsVM_Tile.MatNum_Horizontal; hz++) {
                         //Indexの位置
-                        int indexNum = hz + (vt) * uiSettingsVM_Tile.MatNum_Vertical;
+                        // ReArrangeFileName lays the names out in a square whose side is the larger
+                        // count, so that side is the row stride.
+                        int indexNum = hz + (vt) * Math.Max(uiSettingsVM_Tile.MatNum_Horizontal, uiSettingsVM_Tile.MatNum_Vertical);
                         // When there are fewer files than tiles, the method stops here and the
                         // remaining tiles stay empty.
                         if (indexNum >= fileNameArray.Count) {
                             return;
+                        }
+                        // A padding slot gets no picture and the other tiles go on.
+                        if (fileNameArray[indexNum] == Utils_ImageFile.NoFileString) {
+                            continue;
                         }
                         //画像の大きさを取得する
                         int wd = 0;
