@@ -193,11 +193,9 @@ namespace Microsoft.Office.Interop.Word
         public Borders Borders { get; } = new Borders();
         public Rows Rows { get; private set; }
         public Columns Columns { get; private set; }
-        public WdAutoFitBehavior AutoFit { get; private set; }
-
+        /// <summary>The stand-in never resizes cells: they keep the width and height set.</summary>
         public void AutoFitBehavior(WdAutoFitBehavior Behavior)
         {
-            AutoFit = Behavior;
         }
 
         /// <summary>Row and column count from 1, as in Word.</summary>

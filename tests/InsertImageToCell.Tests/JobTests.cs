@@ -40,6 +40,16 @@ namespace InsertImageToCell.Tests
             return path;
         }
 
+        /// <summary>
+        /// The first file dialog opens in C:\, here a folder of the working directory. Else Mono opens it in
+        /// the folder of its last use, and hangs when Open is pressed while it still makes thumbnails of
+        /// the images there; the tests' own png files are not listed under the dialog's jpg filter.
+        /// </summary>
+        static JobTests()
+        {
+            Directory.CreateDirectory("C:\\");
+        }
+
         /// <summary>Types the files into the next file dialog's file name box and presses Open.</summary>
         private static void PickInNextFileDialog(params string[] files)
         {
