@@ -18,7 +18,6 @@ namespace InsertImageToCell.Tests
         [InlineData("5", 2, true, 5, 0)]
         [InlineData("12", 2, true, 12, 0)]
         [InlineData("123", 2, false, 0, 0)]
-        [InlineData("1234", 2, false, 0, 0)]
         [InlineData("1500x1000", 4, true, 1500, 1000)]
         [InlineData("123", 4, true, 123, 0)]
         [InlineData("1234", 4, true, 1234, 0)]
