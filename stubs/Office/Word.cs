@@ -9,8 +9,8 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdLineStyle { wdLineStyleNone = 0, wdLineStyleSingle = 1 }
     public enum WdAutoFitBehavior { wdAutoFitFixed = 0 }
-    public enum WdParagraphAlignment { wdAlignParagraphLeft = 0, wdAlignParagraphCenter = 1 }
-    public enum WdCellVerticalAlignment { wdCellAlignVerticalTop = 0, wdCellAlignVerticalCenter = 1 }
+    public enum WdParagraphAlignment { wdAlignParagraphCenter = 1 }
+    public enum WdCellVerticalAlignment { wdCellAlignVerticalCenter = 1 }
     public enum WdWrapType { wdWrapSquare = 0, wdWrapNone = 3 }
 
     public class Application
@@ -38,7 +38,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>Floating pictures.</summary>
         public List<Shape> Shapes { get; } = new List<Shape>();
 
-        /// <summary>Only the start of the document is kept apart; the stand-in holds no text.</summary>
+        /// <summary>The stand-in holds no text, so every range stands at the start of the document.</summary>
         public Range Range(object Start, object End)
         {
             return new Range(this);
@@ -90,8 +90,6 @@ namespace Microsoft.Office.Interop.Word
         {
             Document = document;
         }
-
-        public int Count { get { return _items.Count; } }
 
         /// <summary>Adds the picture at its own size in points, read from the file's pixels and resolution.</summary>
         public InlineShape AddPicture(string FileName, object LinkToFile, object SaveWithDocument, object Range)
