@@ -81,13 +81,13 @@ namespace InsertImageToCell
                             {
                                 string name = nameArray[k];
                                 string fileName = Path.GetFileName(name);
-                                // A missing file does not advance k, so the next slot retries the
-                                // same name; it stays NoFileString.
+                                // A missing file advances k too, so its slot stays NoFileString and
+                                // the next slot takes the next name.
                                 if (File.Exists(name))
                                 {
                                     retVal[arrayHere] = nameArray[k];
-                                    k++;
                                 }
+                                k++;
                             }
                             else
                             {

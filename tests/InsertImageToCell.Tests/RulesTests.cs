@@ -78,6 +78,9 @@ namespace InsertImageToCell.Tests
             string none = Utils_ImageFile.NoFileString;
             Assert.Equal(new[] { "a", "b", "c", "d", none, none, none }, Utils_ImageFile.ReArrangeFileName(names, 3, 2, false));
             Assert.Equal(new[] { "a", "d", none, "b", none, none, "c", none, none }, Utils_ImageFile.ReArrangeFileName(names, 2, 3, false));
+            // A file missing from disk leaves its own slot empty, not the slots of the files after it.
+            string file = typeof(RulesTests).Assembly.Location;
+            Assert.Equal(new[] { file, none, none, none, none, none, file, none, none }, Utils_ImageFile.ReArrangeFileName(new[] { file, "missing", file }, 2, 3));
         }
     }
 }
