@@ -11,8 +11,8 @@ namespace InsetImageToCell
         private const string matchSize_Dig_3 = @"^(\d){3}$";
         private const string matchSize_Dig_4 = @"^(\d){4}$";
 
-        private const string matchSize_DigXDig_group = @"(?<dig1>\d{1,2})x(?<dig2>\d{1,2})";
-        private const string matchSize_DigXDig_group_Lim4 = @"(?<dig1>\d{1,4})x(?<dig2>\d{1,4})";
+        private const string matchSize_DigXDig_group = @"(?<!\d)(?<dig1>\d{1,2})x(?<dig2>\d{1,2})(?!\d)";
+        private const string matchSize_DigXDig_group_Lim4 = @"(?<!\d)(?<dig1>\d{1,4})x(?<dig2>\d{1,4})(?!\d)";
 
         private const string match_Fpn = @"[+-]?([0-9]+(\.[0-9]*)?|\.[0-9]+)([eE][+-]?[0-9]+)?";
 
