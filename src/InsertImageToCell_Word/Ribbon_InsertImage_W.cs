@@ -126,9 +126,10 @@ namespace InsertImageToCell_Word {
                     }
                 }
             } catch (Exception exc) {
-                // Any failure ends the operation without a message; tables and pictures already
+                // Any failure ends the operation and shows its message; tables and pictures already
                 // inserted stay in the document.
                 string message = exc.Message;
+                MessageBox.Show(message);
             }
         }
 
@@ -260,6 +261,7 @@ namespace InsertImageToCell_Word {
                 }
             } catch (Exception exc) {
                 string message = exc.Message;
+                MessageBox.Show(message);
             }
         }
 
