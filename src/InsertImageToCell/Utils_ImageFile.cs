@@ -114,10 +114,10 @@ namespace InsertImageToCell
                 //足りない数は、　horizNum * horizNum - (vertNum * horizNum)
 
                 int currentFileCount = horizNum * horizNum;
-                int totalFileCounr = vertNum * horizNum;
+                int totalFileCount = vertNum * horizNum;
                 // With horizNum >= vertNum the list is padded by horizNum*horizNum -
                 // vertNum*horizNum; e.g. a 3 x 2 grid adds 3 entries after the files.
-                int shortCount = currentFileCount - totalFileCounr;
+                int shortCount = currentFileCount - totalFileCount;
 
                 for (int i = 0; i < shortCount; i++)
                 {

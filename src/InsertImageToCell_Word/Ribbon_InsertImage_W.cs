@@ -104,14 +104,14 @@ namespace InsertImageToCell_Word {
                             insertPos = CalcFitImage.CalcFitImageToCell(framePos, new InsetImageToCell.Size(wd, ht), 0f, false);
                         }
                         //作成したセルのフォーカスを活性化
-                        Word.Cell foucusCell = wTable.Cell(vt + 1, hz + 1);
+                        Word.Cell focusCell = wTable.Cell(vt + 1, hz + 1);
                         // Centring the paragraph and the cell places the inline picture in the
                         // middle, because only its width and height are set below.
-                        foucusCell.Range.ParagraphFormat.Alignment = Word.WdParagraphAlignment.wdAlignParagraphCenter;
-                        foucusCell.VerticalAlignment = Word.WdCellVerticalAlignment.wdCellAlignVerticalCenter;
+                        focusCell.Range.ParagraphFormat.Alignment = Word.WdParagraphAlignment.wdAlignParagraphCenter;
+                        focusCell.VerticalAlignment = Word.WdCellVerticalAlignment.wdCellAlignVerticalCenter;
 
                         //画像挿入
-                        Word.InlineShapes shapes = foucusCell.Range.InlineShapes;
+                        Word.InlineShapes shapes = focusCell.Range.InlineShapes;
                         // The picture goes into the cell's range, so each cell holds its own
                         // inline picture.
                         Word.InlineShape shape
@@ -134,7 +134,7 @@ namespace InsertImageToCell_Word {
         }
 
         /// <summary>
-        /// chheckBox_DrawTableLine クリック時
+        /// checkBox_DrawTableLine クリック時
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -266,7 +266,7 @@ namespace InsertImageToCell_Word {
         }
 
         /// <summary>
-        /// chheckBox_OnePageDraw クリック時
+        /// checkBox_OnePageDraw クリック時
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>

@@ -38,7 +38,7 @@ namespace InsetImageToCell
             }
 
             //　実効的なセルの領域をもとに、拡大率を求める
-            float mag = InnerCellInfo.ClacImageMagnification(new Size(fitElem.Width, fitElem.Height), imageSize);
+            float mag = InnerCellInfo.CalcImageMagnification(new Size(fitElem.Width, fitElem.Height), imageSize);
 
             //　拡大率を適用した時の画像の位置を求める
             return InnerCellInfo.CalcImagePos(fitElem, imageSize, mag);

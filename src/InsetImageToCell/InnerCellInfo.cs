@@ -78,7 +78,7 @@ namespace InsetImageToCell
         /// width if too wide, else from height, then corrected up to twice if the result still
         /// overflows.
         /// </summary>
-        public static float ClacImageMagnification(Size matrixSize, Size imageSize)
+        public static float CalcImageMagnification(Size matrixSize, Size imageSize)
         {
             float mag = 1.0F;
             if (imageSize.Width > matrixSize.Width)
@@ -180,7 +180,7 @@ namespace InsetImageToCell
             //　セルを分割した矩形を得る
             ElemData elem = GetMatrixElemInfo(index_X, index_Y);
             //　拡大率を計算する
-            float mag = ClacImageMagnification(new Size(elem.Width, elem.Height), imageSize);
+            float mag = CalcImageMagnification(new Size(elem.Width, elem.Height), imageSize);
             //　拡大率を適用した時の画像.
             return CalcImagePos(elem, imageSize, mag);
         }

@@ -50,9 +50,9 @@ namespace InsertImageToCell.Tests
         [InlineData(200, 100, 0.25F)]
         [InlineData(100, 200, 0.25F)]
         [InlineData(10, 5, 5F)]
-        public void ClacImageMagnification_FitsTheImageInsideTheSlot(float width, float height, float magnification)
+        public void CalcImageMagnification_FitsTheImageInsideTheSlot(float width, float height, float magnification)
         {
-            Assert.Equal(magnification, InnerCellInfo.ClacImageMagnification(new Size(50, 50), new Size(width, height)), 4);
+            Assert.Equal(magnification, InnerCellInfo.CalcImageMagnification(new Size(50, 50), new Size(width, height)), 4);
         }
 
         [Fact]
