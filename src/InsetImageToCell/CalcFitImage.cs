@@ -15,8 +15,8 @@ namespace InsetImageToCell
             posX = posX + (cell.Width * (marginPercent / 100));
             posY = posY + (cell.Height * (marginPercent / 100));
 
-            width = width * (1.0F - (float)marginPercent * 2 / 100);
-            height = height * (1.0F - (float)marginPercent * 2 / 100);
+            width = width * (1.0F - marginPercent * 2 / 100);
+            height = height * (1.0F - marginPercent * 2 / 100);
 
             ElemData retVal = new ElemData(posX, posY, width, height);
             return retVal;

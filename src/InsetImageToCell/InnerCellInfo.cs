@@ -52,8 +52,8 @@ namespace InsetImageToCell
                 index_Y = 0;    //配置枚数をオーバーした場合は、０番目に配置する
             }
 
-            float posX = (float)(index_X * _matrixElemSize.Width) + _cell.LeftPos;
-            float posY = (float)(index_Y * _matrixElemSize.Height) + _cell.TopPos;
+            float posX = (index_X * _matrixElemSize.Width) + _cell.LeftPos;
+            float posY = (index_Y * _matrixElemSize.Height) + _cell.TopPos;
             float width = _matrixElemSize.Width;
             float height = _matrixElemSize.Height;
 
@@ -65,8 +65,8 @@ namespace InsetImageToCell
                 posX = posX + (_matrixElemSize.Width * (_marginPercent / 100));
                 posY = posY + (_matrixElemSize.Height * (_marginPercent / 100));
 
-                width = width * (1.0F - (float)_marginPercent * 2 / 100);
-                height = height * (1.0F - (float)_marginPercent * 2 / 100);
+                width = width * (1.0F - _marginPercent * 2 / 100);
+                height = height * (1.0F - _marginPercent * 2 / 100);
             }
 
             ElemData retVal = new ElemData(posX, posY, width, height);
