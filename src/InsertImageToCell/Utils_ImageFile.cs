@@ -44,7 +44,6 @@ namespace InsertImageToCell
 
             foreach (string name in nameArray)
             {
-                string fileName = Path.GetFileName(name);
                 if (File.Exists(name))
                 {
                     retStringList.Add(name);
@@ -80,7 +79,6 @@ namespace InsertImageToCell
                             if (passfilePathCheck)
                             {
                                 string name = nameArray[k];
-                                string fileName = Path.GetFileName(name);
                                 // A missing file advances k too, so its slot stays NoFileString and
                                 // the next slot takes the next name.
                                 if (File.Exists(name))

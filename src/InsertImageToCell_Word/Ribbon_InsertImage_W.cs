@@ -128,8 +128,7 @@ namespace InsertImageToCell_Word {
             } catch (Exception exc) {
                 // Any failure ends the operation and shows its message; tables and pictures already
                 // inserted stay in the document.
-                string message = exc.Message;
-                MessageBox.Show(message);
+                MessageBox.Show(exc.Message);
             }
         }
 
@@ -260,8 +259,7 @@ namespace InsertImageToCell_Word {
                     }
                 }
             } catch (Exception exc) {
-                string message = exc.Message;
-                MessageBox.Show(message);
+                MessageBox.Show(exc.Message);
             }
         }
 

@@ -18,8 +18,7 @@ namespace InsetImageToCell
             width = width * (1.0F - marginPercent * 2 / 100);
             height = height * (1.0F - marginPercent * 2 / 100);
 
-            ElemData retVal = new ElemData(posX, posY, width, height);
-            return retVal;
+            return new ElemData(posX, posY, width, height);
 
         }
 

@@ -69,8 +69,7 @@ namespace InsetImageToCell
                 height = height * (1.0F - _marginPercent * 2 / 100);
             }
 
-            ElemData retVal = new ElemData(posX, posY, width, height);
-            return retVal;
+            return new ElemData(posX, posY, width, height);
         }
 
         /// <summary>

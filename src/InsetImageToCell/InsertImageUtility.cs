@@ -23,8 +23,6 @@ namespace InsetImageToCell
         /// </summary>
         public static Tuple<bool, int, int> CheckSize_HVNum(string str, int digitLimit = 2)
         {
-            Tuple<bool, int, int> retValue = new Tuple<bool, int, int>(false, 0, 0);
-
             bool checkOK_X = false;
             bool checkOK_4 = false;
             try
@@ -197,7 +195,7 @@ namespace InsetImageToCell
             }
 
 
-            return new Tuple<bool, int, int>(false, 0, 0); ;
+            return new Tuple<bool, int, int>(false, 0, 0);
         }
 
 
